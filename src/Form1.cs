@@ -189,10 +189,8 @@ namespace WindowsApplication1
             this.Splitter1.Size = new Size(3, 768);
             this.Splitter1.TabIndex = 3;
             this.Splitter1.TabStop = false;
-            this.Timer2.Enabled = true;
             this.Timer2.Interval = 9000.0;
             this.Timer2.SynchronizingObject = this;
-            this.Timer3.Enabled = true;
             this.Timer3.Interval = 11000.0;
             this.Timer3.SynchronizingObject = this;
             this.Label1.AutoSize = true;
