@@ -189,6 +189,7 @@ namespace WindowsApplication1
             this.Splitter1.Size = new Size(3, 768);
             this.Splitter1.TabIndex = 3;
             this.Splitter1.TabStop = false;
+            this.Timer2.AutoReset = false;
             this.Timer2.Interval = 9000.0;
             this.Timer2.SynchronizingObject = this;
             this.Timer3.Interval = 11000.0;

@@ -9,28 +9,34 @@ using Xunit;
 
 public class Form1Tests
 {
-    // Runs Form1.Main on a UI thread; a timer in that thread logs each message box (closing it at once),
-    // the form and label turning black, and the end of Main, and calls poll with the seconds since launch.
-    static List<string> RunMain(Action<Form1, double, List<string>> poll)
+    // Runs Form1.Main on a UI thread; a timer in that thread logs each message box (closing it at once,
+    // or after boxOverBlackSeconds once the form is black), the form and label turning black, and the end
+    // of Main, and calls poll with the seconds since launch.
+    static List<string> RunMain(Action<Form1, double, List<string>> poll, double boxOverBlackSeconds = 0)
     {
         var log = new List<string>();
         var thread = new Thread(() =>
         {
             var started = DateTime.Now;
-            var boxes = new HashSet<Form>();
+            var boxes = new Dictionary<Form, double>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
                 var form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
                 if (form == null) return;
+                var seconds = (DateTime.Now - started).TotalSeconds;
                 var black = form.BackColor == Color.Black && form.Controls["Label1"].BackColor == Color.Black;
                 if (black && !log.Contains("black")) log.Add("black");
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                 {
-                    if (boxes.Add(box)) log.Add(black ? "box over black" : "box");
-                    box.Close();
+                    if (!boxes.ContainsKey(box))
+                    {
+                        boxes[box] = seconds;
+                        log.Add(black ? "box over black" : "box");
+                    }
+                    if (!black || seconds - boxes[box] >= boxOverBlackSeconds) box.Close();
                 }
-                poll(form, (DateTime.Now - started).TotalSeconds, log);
+                poll(form, seconds, log);
             };
             timer.Start();
             Form1.Main();
@@ -55,8 +61,11 @@ public class Form1Tests
         Assert.Equal(new[] { "open after 12 s", "closed" }, log);
     }
 
-    [Fact]
-    public void StartRunsThePrankThenCloses()
+    // The joke box is closed at once, or left open past the next tick of Timer2 (9 s).
+    [Theory]
+    [InlineData(0)]
+    [InlineData(10)]
+    public void StartRunsThePrankThenCloses(double boxOverBlackSeconds)
     {
         var clicked = false;
         var log = RunMain((form, seconds, events) =>
@@ -64,7 +73,7 @@ public class Form1Tests
             if (clicked) return;
             clicked = true;
             form.BeginInvoke((Action)((Button)form.Controls["Button1"]).PerformClick);
-        });
+        }, boxOverBlackSeconds);
         Assert.Equal(new[] { "box", "black", "box over black", "closed" }, log);
     }
 }
