@@ -47,13 +47,13 @@ namespace WindowsApplication1
             {
                 if (_Timer3 != null)
                 {
-                    _Timer3.Elapsed -= new ElapsedEventHandler(Timer3_elapsed);
+                    _Timer3.Elapsed -= new ElapsedEventHandler(Timer3_Elapsed);
                 }
 
                 _Timer3 = value;
                 if (_Timer3 != null)
                 {
-                    _Timer3.Elapsed += new ElapsedEventHandler(Timer3_elapsed);
+                    _Timer3.Elapsed += new ElapsedEventHandler(Timer3_Elapsed);
                 }
             }
             get
@@ -240,7 +240,7 @@ namespace WindowsApplication1
             Interaction.MsgBox("Ah! Ah! Ah! Scherzetto!", MsgBoxStyle.OkOnly, null);
         }
 
-        private void Timer3_elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        private void Timer3_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             Close();
         }
