@@ -170,12 +170,12 @@ namespace WindowsApplication1
             this.Timer2 = new System.Timers.Timer();
             this.Timer3 = new System.Timers.Timer();
             this.Label1 = new Label();
-            ((System.ComponentModel.ISupportInitialize)this.Timer1).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.Timer2).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)this.Timer3).BeginInit();
+            this.Timer1.BeginInit();
+            this.Timer2.BeginInit();
+            this.Timer3.BeginInit();
             this.SuspendLayout();
             this.Button1.FlatStyle = FlatStyle.Flat;
-            this.Button1.Font = new Font("Microsoft Sans Serif", 72f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Button1.Font = new Font("Microsoft Sans Serif", 72f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Button1.ForeColor = Color.Black;
             this.Button1.Location = new Point(352, 240);
             this.Button1.Name = "Button1";
@@ -197,7 +197,7 @@ namespace WindowsApplication1
             this.Label1.AutoSize = true;
             this.Label1.BackColor = SystemColors.Control;
             this.Label1.FlatStyle = FlatStyle.Flat;
-            this.Label1.Font = new Font("Miriam Fixed", 36f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(177)));
+            this.Label1.Font = new Font("Miriam Fixed", 36f, FontStyle.Regular, GraphicsUnit.Point, 177);
             this.Label1.Location = new Point(64, 80);
             this.Label1.Name = "Label1";
             this.Label1.Size = new Size(877, 49);
@@ -215,9 +215,9 @@ namespace WindowsApplication1
             this.Name = "Form1";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Form1";
-            ((System.ComponentModel.ISupportInitialize)this.Timer1).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.Timer2).EndInit();
-            ((System.ComponentModel.ISupportInitialize)this.Timer3).EndInit();
+            this.Timer1.EndInit();
+            this.Timer2.EndInit();
+            this.Timer3.EndInit();
             this.ResumeLayout(false);
         }
         private void Button1_Click(object sender, System.EventArgs e)
